@@ -26,7 +26,7 @@ namespace BingMapProjectBetaVersion
         }
         protected void tt_Click(object sender, ImageClickEventArgs e)
         {
-            // Only stores the chosen top tab in session; nothing shown here reads it.
+            // Stores the chosen top tab in session; Default.aspx reads it as it renders.
             Session["MenuTab"] = "tt";
         }
         protected void td_Click(object sender, ImageClickEventArgs e)
@@ -36,18 +36,17 @@ namespace BingMapProjectBetaVersion
         protected void LookUp_Click(object sender, ImageClickEventArgs e)
         {
             Session["MenuType"] = "lookup";
-            // Redirects so the next load rebuilds the map script with the new mode; the page name
-            // differs from this one.
-            Response.Redirect("DefaultU.aspx");
+            // Redirects so the next load rebuilds the map script with the new mode.
+            Response.Redirect("Default.aspx");
         }
         protected void Pushpin_Click(object sender, ImageClickEventArgs e)
         {
             Session["MenuType"] = "pushpin";
-            Response.Redirect("DefaultU.aspx");
+            Response.Redirect("Default.aspx");
         }
         protected void duongdi_Click(object sender, EventArgs e)
         {
-            // Only stores the chosen left-menu panel in session; nothing shown here reads it.
+            // Stores the chosen left-menu panel in session; Default.aspx reads it as it renders.
             Session["LeftMenu"] = "duongdi";
         }
         protected void lienhe_Click(object sender, EventArgs e)
@@ -149,7 +148,7 @@ namespace BingMapProjectBetaVersion
             }
             strInitializeMap.Append("}");
             strInitializeMap.Append("}");
-            strInitializeMap.Append("window.onload = init();window.onunload = GUnload();");
+            strInitializeMap.Append("window.onload = initialize;window.onunload = GUnload;");
             strInitializeMap.Append("</script>");
             return strInitializeMap.ToString();
         }
