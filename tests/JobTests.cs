@@ -35,9 +35,11 @@ public class JobTests(Site site)
         var page = browser.Press("lookup");
         Assert.Contains("<form method=\"post\" action=\"Default.aspx\"", page);
         Assert.Contains("new GPolygon(", page);
-        Assert.Contains("pointX[0]=37.44624;pointY[0]=-122.11544;", page);
-        Assert.Contains("pointX[4]=37.4292;pointY[4]=-122.09655;", page);
-        Assert.Contains("pointX[8]=37.44474;pointY[8]=-122.12591;", page);
+        Assert.Contains("pointX[0]=37.44624;pointY[0]=-122.11544;pointX[1]=37.44338;pointY[1]=-122.10943;"
+            + "pointX[2]=37.44338;pointY[2]=-122.11303;pointX[3]=37.43193;pointY[3]=-122.09981;"
+            + "pointX[4]=37.4292;pointY[4]=-122.09655;pointX[5]=37.42906;pointY[5]=-122.09947;"
+            + "pointX[6]=37.4352;pointY[6]=-122.13792;pointX[7]=37.43861;pointY[7]=-122.14479;"
+            + "pointX[8]=37.44474;pointY[8]=-122.12591;for (var i = 0; i < 9; i++)", page);
         Assert.DoesNotContain("openInfoWindow", page);
         page = browser.Press("pushpin");
         Assert.Contains("openInfoWindow", page);
