@@ -133,9 +133,7 @@ namespace BingMapProjectBetaVersion
                     strInitializeMap.Append("pointX[" + i + "]=" + _Point[i].X.ToString(CultureInfo.InvariantCulture) + ";");
                     strInitializeMap.Append("pointY[" + i + "]=" + _Point[i].Y.ToString(CultureInfo.InvariantCulture) + ";");
                 }
-                // The loop bound 9 matches the current length of _Point; adding or removing points
-                // without changing it skips points or reads past the arrays.
-                strInitializeMap.Append("for (var i = 0; i < 9; i++) {");
+                strInitializeMap.Append("for (var i = 0; i < " + _Point.Count() + "; i++) {");
                 // X is compared with latitude and Y with longitude, and the bounds are inclusive,
                 // so a point exactly on an edge still gets a marker.
                 strInitializeMap.Append("if (((parseFloat(pointX[i].toString()) <= (lat + latOffset)) && (parseFloat(pointX[i].toString()) >= (lat - latOffset))) && ((parseFloat(pointY[i].toString()) <= (lon + lonOffset)) && (parseFloat(pointY[i].toString()) >= (lon - lonOffset)))) {");
