@@ -70,18 +70,18 @@ namespace BingMapProjectBetaVersion
             {
                 // Both branches use the same key, so at most one map script block is registered
                 // per request.
-                ClientScript.RegisterClientScriptBlock(this.GetType(), "InitializeMap", InitilizeMap("lookup"));
+                ClientScript.RegisterClientScriptBlock(this.GetType(), "InitializeMap", InitializeMap("lookup"));
             }
             else if (menutype == "" || menutype == null || menutype == "pushpin")
             {
-                ClientScript.RegisterClientScriptBlock(this.GetType(), "InitializeMap", InitilizeMap("pushpin"));
+                ClientScript.RegisterClientScriptBlock(this.GetType(), "InitializeMap", InitializeMap("pushpin"));
             }
         }
         /// <summary>
         /// Builds the whole map script as one inline string; the Vietnamese popup text is emitted
         /// as is.
         /// </summary>
-        public string InitilizeMap(string strMenuType)
+        public string InitializeMap(string strMenuType)
         {
             StringBuilder strInitializeMap = new StringBuilder();
             strInitializeMap.Append("<script>");
